@@ -26,7 +26,8 @@ Time.deltaTime = 1.0f / 60.0f;
 typeof(menubikeControl).GetMethod("Start", flags).Invoke(bike, null);
 var update = typeof(menubikeControl).GetMethod("Update", flags);
 var number = bike.number;
-for (int frame = 1; frame <= int.Parse(args[0]); frame++)
+var frames = int.Parse(args[0]);
+for (int frame = 1; frame <= frames; frame++)
 {
     update.Invoke(bike, null);
     if (bike.number != number)
